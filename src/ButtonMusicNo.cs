@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ButtonMusicNo : MonoBehaviour	{
+
+	// Update is called once per frame
+	public void Update () {
+		
+		// Código do Botão Sons - Mutar e Desmutar
+		
+		if(Controller.music == 0){	
+			((GUITexture)GetComponent(typeof(GUITexture))).enabled = false;
+		}else if(Controller.music == 1){	
+			((GUITexture)GetComponent(typeof(GUITexture))).enabled = true;
+		}
+	}
+}

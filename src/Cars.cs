@@ -1,0 +1,178 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Cars : MonoBehaviour
+{
+    int speed=5;
+	public AudioClip crashSound;	
+	public bool turnLeft = false;
+	public bool turnRight = false;
+	public int xRange = 5;
+	public int xRange2 = 5;
+	public GameObject player;
+	
+	public void Start()
+    {
+        player = GameObject.Find("Player");
+		// Integer Random.Range excludes the max, giving 1..9. Values 1–5 (5 of 9) shift right by
+		// 0.1; values 6–9 shift left.
+		xRange2 = Random.Range(1,10);
+		if (xRange2 <= 5){
+		   var  mischiefManaged = transform.position; mischiefManaged.x = (transform.position.x+0.1f); transform.position = mischiefManaged;
+		}
+		else
+		{
+			var  mischiefManaged2 = transform.position; mischiefManaged2.x = (transform.position.x-0.1f); transform.position = mischiefManaged2;
+		
+		}
+	}
+
+    public void Update()
+    {
+        bool trap      = true;	
+		transform.Translate(0,0,speed * Time.deltaTime);
+		// Removed once it falls more than 5 units behind the player along z.
+		if (!(transform.position.z>(player.transform.position.z-5)))
+		{
+			Destroy(gameObject);	
+		}		
+        if (turnLeft == trap)
+		{
+		  // Drift is 0.6 units per second, so a 1.3 s turn from Lane shifts about 0.78 units.
+		  var  mischiefManaged = transform.position; mischiefManaged.x = (transform.position.x-0.6f*Time.deltaTime); transform.position = mischiefManaged;
+		}
+		if(turnRight == trap)
+		{
+		   var  mischiefManaged2 = transform.position;mischiefManaged2.x = (transform.position.x+0.6f*Time.deltaTime); transform.position = mischiefManaged2;
+		}
+	} 
+	
+	public void OnTriggerEnter(Collider other)
+	{
+		if (other.tag == "Player"){
+			// Skipped once Controller.playerCrashed is set, so contacts after the crash play
+			// nothing.
+			if (!Controller.playerCrashed)
+			{
+			  Destroy(GameObject.Find("PlayerShadow"));			
+       		  GameObject.Find("PlayerObject").SendMessage("Fall", SendMessageOptions.DontRequireReceiver);
+			  audio.PlayOneShot(crashSound);
+			}
+		}
+		if (other.tag == "LaneSetA")
+		{
+			int trap = 180;
+			var  mischiefManaged = transform.rotation; mischiefManaged.y = trap; transform.rotation = mischiefManaged;	   
+		}
+	}
+	/// <summary>
+	/// Two nested rolls of 1..9. Left needs both ≤5 (25/81). Right needs ≤5 then ≥6 (20/81).
+	/// Otherwise there is no turn (36/81).
+	/// </summary>
+	public IEnumerator Lane()
+    {
+	  if (Controller.city == 1)
+	  {
+		 xRange = Random.Range(1,10);
+		 if (xRange <= 5){
+		   xRange = Random.Range(1,10);
+		   if (xRange <= 5){
+			// Turns only start inside these x limits. Cities 2 and 3 use a narrower band.
+			if (transform.position.x >=-1.092284f)
+			{
+	           turnLeft = true;
+		       yield return new WaitForSeconds(1.3f);
+		       turnLeft = false; 
+			}
+		   }
+		 if (xRange >= 6){
+			if (transform.position.x <=1.11932f)
+			{
+               turnRight = true;
+		       yield return new WaitForSeconds(1.3f);
+		       turnRight = false;
+			}
+		 }
+		}
+	}
+		
+		
+    if (Controller.city == 2)
+	{
+	   xRange = Random.Range(1,10);	
+		 if (xRange <= 5){
+		   xRange = Random.Range(1,10);
+		   if (xRange <= 5){
+			if (transform.position.x >=-0.4420261f)
+			{
+			  turnLeft = true;
+		      yield return new WaitForSeconds(1.3f);
+		      turnLeft = false;
+			}
+		   }
+		 if (xRange >= 6){
+			if (transform.position.x <= 0.4366069f)
+			{
+               turnRight = true;
+		       yield return new WaitForSeconds(1.3f);
+		       turnRight = false; 
+			}
+		 }
+		}
+	}
+	
+    if (Controller.city == 3)
+	{
+       xRange = Random.Range(1,10);	
+		 if (xRange <= 5){
+		   xRange = Random.Range(1,10);
+		   if (xRange <= 5){
+			 if (transform.position.x >=-0.4420261f)
+			{
+			   turnLeft = true;
+		       yield return new WaitForSeconds(1.3f);
+		       turnLeft = false;
+			}
+		   }
+		 if (xRange >= 6){
+			if (transform.position.x <= 0.4366069f)
+			{
+               turnRight = true;
+		       yield return new WaitForSeconds(1.3f);
+		       turnRight = false; 
+			}
+		 }
+		}
+	}
+	
+	if (Controller.city == 4)
+	{
+	  xRange = Random.Range(1,10);	
+		 if (xRange <= 5){
+		   xRange = Random.Range(1,10);
+		   if (xRange <= 5){
+			if (transform.position.x >=-1.092284f)
+			{
+			  turnLeft = true;
+		      yield return new WaitForSeconds(1.3f);
+		      turnLeft = false;
+			}
+		   }
+		 if (xRange >= 6){
+			if (transform.position.x <=1.11932f)
+			{
+               turnRight = true;
+		       yield return new WaitForSeconds(1.3f);
+		       turnRight = false;
+			}
+		 }
+		}
+	}	
+	
+	  // After 6 s, Start reruns and nudges x by 0.1 again. Lane itself does not repeat.
+	  yield return new WaitForSeconds(6);
+	  Start();
+	  
+	}
+}
