@@ -26,6 +26,7 @@ public class Cars : MonoBehaviour
 			var  mischiefManaged2 = transform.position; mischiefManaged2.x = (transform.position.x-0.1f); transform.position = mischiefManaged2;
 		
 		}
+		StartCoroutine(Lane());
 	}
 
     public void Update()
@@ -170,7 +171,7 @@ public class Cars : MonoBehaviour
 		}
 	}	
 	
-	  // After 6 s, Start reruns and nudges x by 0.1 again. Lane itself does not repeat.
+	  // After 6 s, Start reruns, nudges x by 0.1 again and starts the next Lane.
 	  yield return new WaitForSeconds(6);
 	  Start();
 	  

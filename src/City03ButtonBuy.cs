@@ -35,9 +35,9 @@ public class City03ButtonBuy : MonoBehaviour	{
 					GetComponent<AudioSource>().Play();
 					Controller.totalMoney = Controller.totalMoney - Controller.city03Price;
 					Controller.city03 = 1;
-					// Only ownership is saved here. The reduced balance is not written to
-					// PlayerPrefs in this method.
+					// Ownership and balance are saved together.
 					PlayerPrefs.SetInt("City03", Controller.city03);
+					PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 				}
 				// The popup is shown only if the city is still unowned after the purchase attempt.
 				if(Controller.totalMoney <= Controller.city03Price && Controller.city03 == 0 && GameObject.Find("NotEnoughMoney") == null){

@@ -35,9 +35,9 @@ public class City04ButtonBuy : MonoBehaviour	{
 					GetComponent<AudioSource>().Play();
 					Controller.totalMoney = Controller.totalMoney - Controller.city04Price;
 					Controller.city04 = 1;
-					// Only ownership is saved here. The reduced balance is not written to
-					// PlayerPrefs in this method.
+					// Ownership and balance are saved together.
 					PlayerPrefs.SetInt("City04", Controller.city04);
+					PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 				}
 				// The popup is shown only if the city is still unowned after the purchase attempt.
 				if(Controller.totalMoney <= Controller.city04Price && Controller.city04 == 0 && GameObject.Find("NotEnoughMoney") == null){

@@ -10,8 +10,7 @@ public class GamePlayController : MonoBehaviour	{
 		AdmobAd.Instance().LoadInterstitialAd(true);// Carregamento do AdMob
 		Controller.playerCrashed = false;
 		Controller.isPaused = false;
-		// Play starts blocked and cupkeeps canPlay false until something outside this class
-		// enables it.
+		// Play starts blocked and keeps canPlay false until GamePlayStart enables it.
 		Controller.canPlay = false;
 		Controller.distance = 0;
 		Controller.money = 0;
