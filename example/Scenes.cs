@@ -6,11 +6,11 @@ using UnityEngine;
 public static class Scenes
 {
 	public static GameObject[] cars = new GameObject[8], coins = new GameObject[4];
-	public static GameObject fuelCan;
+	public static GameObject fuelCan, showAds;
 
 	public static void Register ()
 	{
-		GameObject showAds = Prefab (Make ("ShowAds"));
+		showAds = Prefab (Make ("ShowAds"));
 		showAds.AddComponent<ShowAds> ().mobileCoreShowInterstitial = Prefab (Make ("mobileCoreShowInterstitial"));
 		showAds.GetComponent<ShowAds> ().mobileCoreShowInterstitial.AddComponent<AdsPauseGame> ();
 		// The ad stand-in closes at once, so the game's time comes back in the same frame.
@@ -44,9 +44,10 @@ public static class Scenes
 		Engine.Levels ["MenuSelect"] = () => {
 			Button<ButtonMotoPrevious> ("ButtonMotoPrevious", 0.15f, 0.5f);
 			Button<ButtonMotoNext> ("ButtonMotoNext", 0.85f, 0.5f);
+			// Play comes first, so it is not reached by the tap that buys its motorcycle.
+			Button<ButtonPlayMenuSelect> ("ButtonPlayMenuSelect", 0.86f, 0.2f);
 			ButtonBuy buy = Button<ButtonBuy> ("ButtonBuy", 0.86f, 0.2f);
 			buy.notEnoughMoney = notEnoughMoney;
-			Button<ButtonPlayMenuSelect> ("ButtonPlayMenuSelect", 0.86f, 0.2f);
 			Label<MotoPriceController> ("MotoPrice", 0.86f, 0.3f).locker = buy.gameObject;
 		};
 
@@ -63,10 +64,10 @@ public static class Scenes
 			Label<City04PriceController> ("City04Price", 0.8f, 0.12f);
 		};
 
-		Race (showAds, loading);
+		Race (loading);
 	}
 
-	static void Race (GameObject showAds, GameObject loading)
+	static void Race (GameObject loading)
 	{
 		for (int i = 0; i < cars.Length; i++) {
 			cars [i] = Prefab (Make ("Car0" + (i + 1)));
@@ -76,7 +77,7 @@ public static class Scenes
 			GameObject detector = Make ("OverTakeDetector", 0, 0, 1.5f, cars [i]);
 			detector.AddComponent<OverTakeDetector> ();
 			detector.AddComponent<AudioSource> ();
-			detector.AddComponent<Collider> ().size = new Vector3 (3, 1, 0.5f);
+			detector.AddComponent<Collider> ().size = new Vector3 (2.4f, 1, 0.5f);
 		}
 		for (int i = 0; i < coins.Length; i++)
 			coins [i] = PickUp ("Coin0" + (i + 1), "Money");
@@ -121,7 +122,7 @@ public static class Scenes
 				emitter.player03 = riders [2];
 				emitter.player04 = riders [3];
 				emitter.player05 = riders [4];
-				Hud (showAds, pauseOverlay);
+				Hud (pauseOverlay);
 				Link (Section (city), sections [0], sections [1]);
 				Spawners (city);
 			};
@@ -154,7 +155,7 @@ public static class Scenes
 		return root;
 	}
 
-	static void Hud (GameObject showAds, GameObject pauseOverlay)
+	static void Hud (GameObject pauseOverlay)
 	{
 		Label<DistanceController> ("Distance", 0.3f, 0.95f);
 		Label<MoneyController> ("Money", 0.6f, 0.95f);
