@@ -102,7 +102,6 @@ public class RaceTests : GameTest
 	public void CarsOnTheOncomingSideTurnRound ()
 	{
 		Race (2);
-		Engine.Advance (2);
 		Assert.Contains (Engine.Scene, go => go.name.StartsWith ("Car0") && go.transform.position.z > Player.position.z + 20);
 		GameObject car = Spawn (Scenes.cars [2], 0, 20);
 		car.transform.position = new Vector3 (-0.4f, 0, car.transform.position.z);

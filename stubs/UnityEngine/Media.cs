@@ -157,6 +157,7 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal System.Collections.IEnumerator routine;
 		internal double until;
+		internal long frameDue;
 		internal WWW download;
 		internal bool done;
 	}
