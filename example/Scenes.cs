@@ -10,11 +10,12 @@ public static class Scenes
 
 	public static void Register ()
 	{
-		showAds = Prefab (Make ("ShowAds"));
-		showAds.AddComponent<ShowAds> ().mobileCoreShowInterstitial = Prefab (Make ("mobileCoreShowInterstitial"));
-		showAds.GetComponent<ShowAds> ().mobileCoreShowInterstitial.AddComponent<AdsPauseGame> ();
+		GameObject mobileCore = Prefab (Make ("mobileCoreShowInterstitial"));
+		mobileCore.AddComponent<AdsPauseGame> ();
 		// The ad stand-in closes at once, so the game's time comes back in the same frame.
-		Make ("mobileCoreClosed", 0, 0, 0, showAds.GetComponent<ShowAds> ().mobileCoreShowInterstitial).AddComponent<AdsResumeGame> ();
+		Make ("mobileCoreClosed", 0, 0, 0, mobileCore).AddComponent<AdsResumeGame> ();
+		showAds = Prefab (Make ("ShowAds"));
+		showAds.AddComponent<ShowAds> ().mobileCoreShowInterstitial = mobileCore;
 		GameObject loading = Overlay ("BackGroundLoading", typeof (BackGroundLoading));
 		GameObject notEnoughMoney = Prefab (Button<MessageNotEnoughMoney> ("NotEnoughMoney", 0.5f, 0.5f).gameObject);
 
