@@ -10,6 +10,7 @@ public static class Program
 		Engine.OnEvent = Console.WriteLine;
 		Scenes.Register ();
 		Engine.UsePrefsFile ("game.prefs");
+		UnityEngine.Random.seed = Environment.TickCount;
 		Engine.Load ("Boot");
 		string line;
 		while (!Engine.QuitAsked && (line = Console.ReadLine ()) != null) {
@@ -78,5 +79,16 @@ public static class Program
 			"  money {0} totalMoney {1} distance {2:F1} fuel {3} lowFuel {4} canPlay {5} playerCrashed {6} moto {7} city {8} volume {9} music {10} record {11}",
 			Controller.money, Controller.totalMoney, Controller.distance, Controller.fuel, Controller.lowFuel, Controller.canPlay,
 			Controller.playerCrashed, Controller.moto, Controller.city, Controller.volume, Controller.music, Controller.record));
+		GameObject player = GameObject.Find ("Player");
+		if (player == null)
+			return;
+		Vector3 rider = player.transform.position;
+		Console.WriteLine (string.Format (CultureInfo.InvariantCulture, "  rider x {0:F2} z {1:F1}", rider.x, rider.z));
+		Console.WriteLine (string.Format (CultureInfo.InvariantCulture, "  fuel gauge {0:F3}", GameObject.Find ("FuelController").transform.localPosition.x));
+		foreach (GameObject go in Engine.Scene) {
+			float ahead = go.transform.position.z - rider.z;
+			if ((go.GetComponent<Cars> () != null || go.GetComponent<PickUp> () != null) && ahead >= -5 && ahead <= 100)
+				Console.WriteLine (string.Format (CultureInfo.InvariantCulture, "  {0} x {1:F2} ahead {2:F1}", go.name, go.transform.position.x, ahead));
+		}
 	}
 }

@@ -11,6 +11,7 @@ public static class Scenes
 	public static void Register ()
 	{
 		GameObject mobileCore = Prefab (Make ("mobileCoreShowInterstitial"));
+		mobileCore.AddComponent<MobileCoreInterstitial> ();
 		mobileCore.AddComponent<AdsPauseGame> ();
 		// The ad stand-in closes at once, so the game's time comes back in the same frame.
 		Make ("mobileCoreClosed", 0, 0, 0, mobileCore).AddComponent<AdsResumeGame> ();
