@@ -70,8 +70,10 @@ public static class Program
 			Vector3 at = go.transform.position;
 			if (at.x < 0 || at.x > 1 || at.y < 0 || at.y > 1)
 				continue;
-			if (button != null && button.enabled)
-				Console.WriteLine (string.Format (CultureInfo.InvariantCulture, "  button {0} at {1:F0} {2:F0}", go.name, at.x * Screen.width + button.pixelInset.x + button.pixelInset.width / 2, at.y * Screen.height + button.pixelInset.y + button.pixelInset.height / 2));
+			if (button != null && button.enabled) {
+				Vector2 centre = User.Centre (button);
+				Console.WriteLine (string.Format (CultureInfo.InvariantCulture, "  button {0} at {1:F0} {2:F0}", go.name, centre.x, centre.y));
+			}
 			if (label != null && label.enabled && label.text != "")
 				Console.WriteLine ("  text " + go.name + ": " + label.text);
 		}

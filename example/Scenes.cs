@@ -327,10 +327,16 @@ public static class User
 {
 	public static void Tap (string name)
 	{
-		GUITexture button = GameObject.Find (name).GetComponent<GUITexture> ();
+		Vector2 centre = Centre (GameObject.Find (name).GetComponent<GUITexture> ());
+		Touch (centre.x, centre.y);
+	}
+
+	// A button's middle, in screen pixels: where a tap on it lands.
+	public static Vector2 Centre (GUITexture button)
+	{
 		Rect inset = button.pixelInset;
 		Vector3 at = button.transform.position;
-		Touch (at.x * Screen.width + inset.x + inset.width / 2, at.y * Screen.height + inset.y + inset.height / 2);
+		return new Vector2 (at.x * Screen.width + inset.x + inset.width / 2, at.y * Screen.height + inset.y + inset.height / 2);
 	}
 
 	public static void Touch (float x, float y)
