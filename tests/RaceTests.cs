@@ -202,10 +202,11 @@ public class RaceTests : GameTest
 		Assert.Equal (1, AudioListener.volume);
 		Assert.Null (GameObject.Find ("BackGroundPause(Clone)"));
 
+		Controller.ad = 2;
 		User.Tap ("Pause");
 		User.Touch (240, 450);
 		Assert.Equal ("MenuMain", Engine.Level);
-		Assert.Contains ("AdMob ShowInterstitialAd", Engine.Events);
+		Assert.Contains ("mobileCore ShowInterstitial", Engine.Events);
 		Assert.Equal (1, Time.timeScale);
 	}
 
