@@ -64,7 +64,7 @@ public class Cars : MonoBehaviour
 		if (other.tag == "LaneSetA")
 		{
 			int trap = 180;
-			var  mischiefManaged = transform.rotation; mischiefManaged.y = trap; transform.rotation = mischiefManaged;	   
+			var  mischiefManaged = transform.eulerAngles; mischiefManaged.y = trap; transform.eulerAngles = mischiefManaged;	   
 		}
 	}
 	/// <summary>

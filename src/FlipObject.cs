@@ -7,8 +7,7 @@ public class FlipObject : MonoBehaviour
 		// Range(1,3) returns 1 or 2, so the object is mirrored on x half the time.
 		if(Random.Range(1,3)==1){
 			Vector3 scale = transform.localScale;
-			// Sets scale x to -1 rather than negating it, so any other x scale is lost.
-			scale.x = -1;
+			scale.x = -scale.x;
 			transform.localScale = scale;
 		}
 	}

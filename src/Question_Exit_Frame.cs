@@ -14,10 +14,12 @@ public class Question_Exit_Frame : MonoBehaviour
 	public IEnumerator Start ()
 	{
 		// The flag is cleared only after the image is written, so later instances skip the
-		// download.
+		// download; a failed download leaves it set, so the next prompt tries again.
 		if (Controller.canLoadFrame) {
 			WWW www = new WWW (url);
 			yield return www;
+			if (www.error != null)
+				yield break;
 			www.LoadImageIntoTexture ((Texture2D)guiTexture.texture);
 			Controller.canLoadFrame = false;
 		}

@@ -86,8 +86,17 @@ public class MenuTests : GameTest
 		string address = "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port;
 		IWebProxy proxy = HttpClient.DefaultProxy;
 		HttpClient.DefaultProxy = new WebProxy (address);
+		TcpListener closed = new TcpListener (IPAddress.Loopback, 0);
+		closed.Start ();
+		string nowhere = "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port;
+		closed.Stop ();
 		try {
 			Menu ();
+			// A failed frame download is tried again by the next prompt.
+			HttpClient.DefaultProxy = new WebProxy (nowhere);
+			User.Key (KeyCode.Escape);
+			User.Tap ("Question_Exit_Download");
+			HttpClient.DefaultProxy = new WebProxy (address);
 			User.Key (KeyCode.Escape);
 			GameObject.Find ("Question_Exit_Download").GetComponent<Question_Exit_Download> ().url = address + "/CrossPromotion.txt";
 			User.Key (KeyCode.Escape);
