@@ -85,7 +85,6 @@ public class MenuTests : GameTest
 		TcpListener server = Serve (" https://store.example/racer \n", picture, asked);
 		string address = "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port;
 		IWebProxy proxy = HttpClient.DefaultProxy;
-		HttpClient.DefaultProxy = new WebProxy (address);
 		TcpListener closed = new TcpListener (IPAddress.Loopback, 0);
 		closed.Start ();
 		string nowhere = "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port;

@@ -191,7 +191,7 @@ namespace UnityEngine
 		byte[] bytes { get { return fetch.Status == TaskStatus.RanToCompletion ? fetch.Result : new byte[0]; } }
 
 		// Null when the fetch succeeded, else why it failed.
-		public string error { get { return !fetch.IsCompleted || fetch.Status == TaskStatus.RanToCompletion ? null : fetch.IsFaulted ? fetch.Exception.InnerException.Message : "timed out"; } }
+		public string error { get { return fetch.IsFaulted ? fetch.Exception.InnerException.Message : fetch.IsCanceled ? "timed out" : null; } }
 
 		public string text { get { return System.Text.Encoding.UTF8.GetString (bytes); } }
 
