@@ -19,11 +19,11 @@ public class Cars : MonoBehaviour
 		// 0.1; values 6–9 shift left.
 		xRange2 = Random.Range(1,10);
 		if (xRange2 <= 5){
-		   var  mischiefManaged = transform.position; mischiefManaged.x = (transform.position.x+0.1f); transform.position = mischiefManaged;
+		   Vector3 position = transform.position; position.x = transform.position.x+0.1f; transform.position = position;
 		}
 		else
 		{
-			var  mischiefManaged2 = transform.position; mischiefManaged2.x = (transform.position.x-0.1f); transform.position = mischiefManaged2;
+			Vector3 position = transform.position; position.x = transform.position.x-0.1f; transform.position = position;
 		
 		}
 		StartCoroutine(Lane());
@@ -31,21 +31,20 @@ public class Cars : MonoBehaviour
 
     public void Update()
     {
-        bool trap      = true;	
 		transform.Translate(0,0,speed * Time.deltaTime);
 		// Removed once it falls more than 5 units behind the player along z.
 		if (!(transform.position.z>(player.transform.position.z-5)))
 		{
 			Destroy(gameObject);	
 		}		
-        if (turnLeft == trap)
+        if (turnLeft)
 		{
 		  // Drift is 0.6 units per second, so a 1.3 s turn from Lane shifts about 0.78 units.
-		  var  mischiefManaged = transform.position; mischiefManaged.x = (transform.position.x-0.6f*Time.deltaTime); transform.position = mischiefManaged;
+		  Vector3 position = transform.position; position.x = transform.position.x-0.6f*Time.deltaTime; transform.position = position;
 		}
-		if(turnRight == trap)
+		if(turnRight)
 		{
-		   var  mischiefManaged2 = transform.position;mischiefManaged2.x = (transform.position.x+0.6f*Time.deltaTime); transform.position = mischiefManaged2;
+		   Vector3 position = transform.position; position.x = transform.position.x+0.6f*Time.deltaTime; transform.position = position;
 		}
 	} 
 	
@@ -63,8 +62,7 @@ public class Cars : MonoBehaviour
 		}
 		if (other.tag == "LaneSetA")
 		{
-			int trap = 180;
-			var  mischiefManaged = transform.eulerAngles; mischiefManaged.y = trap; transform.eulerAngles = mischiefManaged;	   
+			Vector3 angles = transform.eulerAngles; angles.y = 180; transform.eulerAngles = angles;	   
 		}
 	}
 	/// <summary>

@@ -15,14 +15,13 @@ public class CarsEmitterBBA : MonoBehaviour
 	}	
 	public void Emitter ()
     {
-        bool trap      = true;
-		if (!Controller.playerCrashed && Controller.fuel==trap && Controller.canPlay==trap)
+		if (!Controller.playerCrashed && Controller.fuel && Controller.canPlay)
 		{
 		   GameObject clona;
            // Needs at least 8 prefabs, since the exclusive max of 8 picks indices 0..7.
            clona = (GameObject)Instantiate(vehicles[Random.Range(0,8)]);
-		   var  mischiefManaged = clona.transform.position; mischiefManaged.x = (transform.position.x); clona.transform.position = mischiefManaged;
-		   var  mischiefManaged2 = clona.transform.position; mischiefManaged2.z = (transform.position.z); clona.transform.position = mischiefManaged2;
+		   Vector3 position = clona.transform.position; position.x = transform.position.x; clona.transform.position = position;
+		   position = clona.transform.position; position.z = transform.position.z; clona.transform.position = position;
 		}
 		StartCoroutine(Start());
 	}

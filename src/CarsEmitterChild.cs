@@ -8,17 +8,16 @@ public class CarsEmitterChild : MonoBehaviour
 	public int objectQTY = 1;
 	public IEnumerator Start ()
     {
-		bool trap      = true;
 		// Spawns at most once, 0.1 s after start, and never repeats.
 		yield return new WaitForSeconds(0.1f);
-		if (!Controller.playerCrashed && Controller.fuel==trap && Controller.canPlay==trap)
+		if (!Controller.playerCrashed && Controller.fuel && Controller.canPlay)
 		{
 		   GameObject clone;
 		   // objectQTY must be 1 to vehicles.Length. The max is excluded, so a value of 1 always
 		   // picks the first prefab.
 		   clone = (GameObject)Instantiate(vehicles[Random.Range(0,objectQTY)]);
-		   float  tmp = transform.position.x;  var  mischiefManaged = clone.transform.position; mischiefManaged.x = (tmp); clone.transform.position = mischiefManaged;
-		   float  tmp2 = transform.position.z;  var  mischiefManaged2 = clone.transform.position; mischiefManaged2.z = (tmp2); clone.transform.position = mischiefManaged2;
+		   Vector3 position = clone.transform.position; position.x = transform.position.x; clone.transform.position = position;
+		   position = clone.transform.position; position.z = transform.position.z; clone.transform.position = position;
 		}
 	}
 }

@@ -40,7 +40,7 @@ public class SmoothFollow : MonoBehaviour
 		transform.position -= currentRotation * Vector3.forward * distance;
 	
 		// Set the height of the camera
-		var  mischiefManaged = transform.position; mischiefManaged.y = currentHeight; transform.position = mischiefManaged;
+		Vector3 position = transform.position; position.y = currentHeight; transform.position = position;
 		// Always look at the target
 		transform.LookAt (target);
 	}
