@@ -9,9 +9,9 @@ public class ButtonMusicNo : MonoBehaviour	{
 		// Código do Botão Sons - Mutar e Desmutar
 		
 		if(Controller.music == 0){	
-			((GUITexture)GetComponent(typeof(GUITexture))).enabled = false;
+			GetComponent<GUITexture>().enabled = false;
 		}else if(Controller.music == 1){	
-			((GUITexture)GetComponent(typeof(GUITexture))).enabled = true;
+			GetComponent<GUITexture>().enabled = true;
 		}
 	}
 }

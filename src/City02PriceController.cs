@@ -11,7 +11,7 @@ public class City02PriceController : MonoBehaviour	{
 		
 		// Se a Cidade02 já tiver sido comprada o Texto do Preço Some
 		if(Controller.city02 == 1){
-			((GUIText)GetComponent(typeof(GUIText))).enabled = false;
+			GetComponent<GUIText>().enabled = false;
 		}
 	}
 }

@@ -12,7 +12,7 @@ public class City03PriceController : MonoBehaviour	{
 		
 		// Se a Cidade03 já tiver sido comprada o Texto do Preço Some
 		if(Controller.city03 == 1){
-			((GUIText)GetComponent(typeof(GUIText))).enabled = false;
+			GetComponent<GUIText>().enabled = false;
 		}
 	}
 }

@@ -12,7 +12,7 @@ public class City04PriceController : MonoBehaviour	{
 		
 		// Se a Cidade04 já tiver sido comprada o Texto do Preço Some
 		if(Controller.city04 == 1){
-			((GUIText)GetComponent(typeof(GUIText))).enabled = false;
+			GetComponent<GUIText>().enabled = false;
 		}
 	}
 }

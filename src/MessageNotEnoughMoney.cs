@@ -14,6 +14,6 @@ public class MessageNotEnoughMoney : MonoBehaviour
 		gameObject.name = "NotEnoughMoney";
 		audio.Play ();
 		yield return new WaitForSeconds (2f);
-		UnityEngine.Object.Destroy (gameObject);
+		Destroy (gameObject);
 	}
 }

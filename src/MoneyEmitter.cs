@@ -21,7 +21,7 @@ public class MoneyEmitter : MonoBehaviour
 	{
 		if (!Controller.playerCrashed && Controller.fuel) {
 			// The integer Range excludes 4, so money needs at least four entries (indices 0 to 3).
-			GameObject clone = (GameObject)UnityEngine.Object.Instantiate (money [UnityEngine.Random.Range (0, 4)]);
+			GameObject clone = (GameObject)Instantiate (money [UnityEngine.Random.Range (0, 4)]);
 			Vector3 position = clone.transform.position;
 			position.x = transform.position.x;
 			clone.transform.position = position;
@@ -29,7 +29,7 @@ public class MoneyEmitter : MonoBehaviour
 			position.z = transform.position.z;
 			clone.transform.position = position;
 			// Reschedules itself; once crashed or out of fuel, this component stops emitting.
-			StartCoroutine_Auto (Start ());
+			StartCoroutine (Start ());
 		}
 	}
 	public void Update ()

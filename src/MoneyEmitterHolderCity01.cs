@@ -23,7 +23,7 @@ public class MoneyEmitterHolderCity01 : MonoBehaviour
 	public void Start ()
 	{
 		player = GameObject.Find ("Player");
-		StartCoroutine_Auto (Restart ());
+		StartCoroutine (Restart ());
 	}
 	public void Update ()
 	{

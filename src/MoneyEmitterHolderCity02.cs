@@ -10,7 +10,7 @@ public class MoneyEmitterHolderCity02 : MonoBehaviour
 	public void Start ()
 	{
 		// Restart does not touch player before its wait, so the order here does not matter.
-		StartCoroutine_Auto (Restart ());
+		StartCoroutine (Restart ());
 		player = GameObject.Find ("Player");
 	}
 	public void Update ()

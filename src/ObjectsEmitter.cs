@@ -27,14 +27,14 @@ public class ObjectsEmitter : MonoBehaviour
 	{
 		if (!Controller.playerCrashed && Controller.fuel) {
 			// objectQTY must be from 1 to the array length; the upper bound is excluded.
-			GameObject clone = (GameObject)UnityEngine.Object.Instantiate (@object [UnityEngine.Random.Range (0, objectQTY)]);
+			GameObject clone = (GameObject)Instantiate (@object [UnityEngine.Random.Range (0, objectQTY)]);
 			Vector3 position = clone.transform.position;
 			position.x = transform.position.x;
 			clone.transform.position = position;
 			position = clone.transform.position;
 			position.z = transform.position.z;
 			clone.transform.position = position;
-			StartCoroutine_Auto (Start ());
+			StartCoroutine (Start ());
 		}
 	}
 	public void Update ()

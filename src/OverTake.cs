@@ -12,7 +12,7 @@ public class OverTake : MonoBehaviour
 		// Assigned before the first yield, so player is set before Update runs.
 		player = GameObject.Find ("Player");
 		yield return new WaitForSeconds (1f);
-		UnityEngine.Object.Destroy (gameObject);
+		Destroy (gameObject);
 	}
 	public void Update ()
 	{

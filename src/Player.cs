@@ -21,7 +21,7 @@ public class Player : MonoBehaviour
 	void Start ()
 	{
 		if(Controller.moto==1){
-			GetComponent<AudioSource>().audio.clip = superMoto;
+			audio.clip = superMoto;
 		}
 		
 		audio.Play();

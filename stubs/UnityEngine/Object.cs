@@ -154,11 +154,6 @@ namespace UnityEngine
 		{
 			return Engine.Run (this, routine);
 		}
-
-		public Coroutine StartCoroutine_Auto (IEnumerator routine)
-		{
-			return StartCoroutine (routine);
-		}
 	}
 
 	public class Transform : Component
