@@ -67,8 +67,8 @@ public class Controller : MonoBehaviour
 		moto05 = PlayerPrefs.GetInt ("Moto05");
 		
 		DontDestroyOnLoad(transform.gameObject);
-		// -1 equals SleepTimeout.NeverSleep, so the screen stays on while playing.
-		Screen.sleepTimeout = -1;
+		// The screen stays on while playing.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Screen.SetResolution (480, 800, true) ;
 		record = PlayerPrefs.GetInt ("Record");	
 		// The menu loads three seconds after startup.

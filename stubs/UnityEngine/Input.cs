@@ -92,6 +92,11 @@ namespace UnityEngine
 		}
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Screen
 	{
 		public static int width = 480, height = 800;
