@@ -111,11 +111,6 @@ namespace UnityEngine
 			return gameObject.GetComponent<T> ();
 		}
 
-		public Component GetComponent (Type type)
-		{
-			return gameObject.GetComponent (type);
-		}
-
 		public T[] GetComponentsInChildren<T> () where T : Component
 		{
 			List<T> found = new List<T> ();
